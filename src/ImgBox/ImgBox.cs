@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using System.Diagnostics;
+using WinAPI;
 
 
 namespace ImgBox
@@ -13,6 +15,35 @@ namespace ImgBox
 		/// Ссылка на основное окно программы
 		/// </summary>
 		public static ImgBoxMain cMainForm = null;
+
+		/// <summary>
+		/// Точка входа. Если программа уже запущена, то просит её показать окно настроек.
+		/// </summary>
+		[STAThread]
+		static void Main() 
+		{
+			Process cur = Process.GetCurrentProcess();
+			foreach (Process p in Process.GetProcessesByName(cur.ProcessName))
+			{
+				if (p.Id == cur.Id)
+					continue;
+				try
+				{
+					WrapperWinAPI.PostThreadMessage(p.Threads[0].Id, (uint)Messages.MY_SHOWWINDOW, 0, 0);
+				}
+				catch
+				{
+				}
+				return;
+			}
+
+			cMainForm = new ImgBoxMain();
+			TestMessageFilter filter = new TestMessageFilter();
+			filter.ShowWindowMsg += new TestMessageFilter.ShowWindow(cMainForm.menuItem1_Click);
+			Application.AddMessageFilter(filter);
+			cMainForm.Start();
+			Application.Run();
+		}
 	}
 
 	

@@ -12,6 +12,125 @@ namespace ImgBox
 	/// </summary>
 	internal partial class ImgBoxMain : System.Windows.Forms.Form
 	{
+		private System.Windows.Forms.TabControl tabMain;
+		private System.Windows.Forms.TabPage tabPage1;
+		private System.Windows.Forms.GroupBox groupBox3;
+		private System.Windows.Forms.Label label16;
+		private System.Windows.Forms.ComboBox comboLang;
+		private System.Windows.Forms.GroupBox groupBox6;
+		private System.Windows.Forms.Label label2;
+		private System.Windows.Forms.CheckBox checkFill1;
+		private System.Windows.Forms.CheckBox checkFill2;
+		private System.Windows.Forms.CheckBox checkFill3;
+		private System.Windows.Forms.CheckBox checkFill4;
+		private System.Windows.Forms.Button butBkCol1;
+		private System.Windows.Forms.Label label6;
+		private System.Windows.Forms.Label label7;
+		private System.Windows.Forms.Label label8;
+		private System.Windows.Forms.Button butBkCol2;
+		private System.Windows.Forms.Button butBkCol3;
+		private System.Windows.Forms.CheckBox checkBkCol1;
+		private System.Windows.Forms.CheckBox checkBkCol2;
+		private System.Windows.Forms.CheckBox checkBkCol3;
+		private System.Windows.Forms.TextBox textBoxScale;
+		private System.Windows.Forms.VScrollBar vScrollScale;
+		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.VScrollBar vScrollDays;
+		private System.Windows.Forms.TextBox textBoxDays;
+		private System.Windows.Forms.CheckBox checkResident;
+		private System.Windows.Forms.Label label10;
+		private System.Windows.Forms.Label label11;
+		private System.Windows.Forms.Label label9;
+		private System.Windows.Forms.Label label12;
+		private System.Windows.Forms.TextBox textBoxHours;
+		private System.Windows.Forms.VScrollBar vScrollHours;
+		private System.Windows.Forms.TextBox textBoxMinutes;
+		private System.Windows.Forms.VScrollBar vScrollMinutes;
+		private System.Windows.Forms.TextBox textBoxSeconds;
+		private System.Windows.Forms.VScrollBar vScrollSeconds;
+		private System.Windows.Forms.CheckBox checkRnd;
+		private System.Windows.Forms.CheckBox checkResize1;
+		private System.Windows.Forms.CheckBox checkResize2;
+		private System.Windows.Forms.CheckBox checkResize3;
+		private System.Windows.Forms.Label label15;
+		private System.Windows.Forms.TabPage tabPage2;
+		private System.Windows.Forms.GroupBox groupBox4;
+		private System.Windows.Forms.ComboBox comboCodeSet;
+		private System.Windows.Forms.Button butRndList;
+		private System.Windows.Forms.Button butClearList;
+		private System.Windows.Forms.Label labelList;
+		private System.Windows.Forms.Panel panelProgress;
+		private System.Windows.Forms.CheckBox checkBoxAddSub;
+		private System.Windows.Forms.Button buttAddFiles;
+		private System.Windows.Forms.Button buttAddFolder;
+		private System.Windows.Forms.ListView listViewImg;
+		private System.Windows.Forms.ColumnHeader columnHeader4;
+		private System.Windows.Forms.ColumnHeader columnHeader5;
+		private System.Windows.Forms.ColumnHeader columnHeader6;
+		private System.Windows.Forms.Label label5;
+		private System.Windows.Forms.Button butListSel;
+		private System.Windows.Forms.Button butListSave;
+		private System.Windows.Forms.Button butListSaveAs;
+		private System.Windows.Forms.Button butDelItem;
+		private System.Windows.Forms.CheckBox checkUsed;
+		private System.Windows.Forms.CheckBox checkBad;
+		private System.Windows.Forms.Button butSetItem;
+		private System.Windows.Forms.TabPage tabPage4;
+		private System.Windows.Forms.GroupBox groupBox5;
+		private System.Windows.Forms.Button buttAAdd;
+		private System.Windows.Forms.ListView listArch;
+		private System.Windows.Forms.ColumnHeader columnHeader1;
+		private System.Windows.Forms.ColumnHeader columnHeader2;
+		private System.Windows.Forms.ColumnHeader columnHeader3;
+		private System.Windows.Forms.Button buttonAEdit;
+		private System.Windows.Forms.Button buttonADel;
+		private System.Windows.Forms.TabPage tabPage3;
+		private System.Windows.Forms.GroupBox groupBox2;
+		private System.Windows.Forms.Label label14;
+		private System.Windows.Forms.GroupBox groupBox1;
+		private System.Windows.Forms.TextBox textBoxKeyID;
+		private System.Windows.Forms.Label label13;
+		private System.Windows.Forms.Label label4;
+		private System.Windows.Forms.Label label17;
+		private System.Windows.Forms.Label label3;
+		private System.Windows.Forms.PictureBox pictureBox1;
+		private System.Windows.Forms.LinkLabel linkLabel1;
+		private System.Windows.Forms.Button butOK;
+		private System.Windows.Forms.Button butCancel;
+		private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
+		private System.Windows.Forms.OpenFileDialog openFileDialog1;
+		private System.Windows.Forms.ColorDialog colorDialog1;
+		private System.Windows.Forms.ToolTip toolTip1;
+		private System.Windows.Forms.Button butHelp;
+		private System.Windows.Forms.ContextMenu TrayMenu;
+		private System.Windows.Forms.MenuItem menuItem1;
+		private System.Windows.Forms.MenuItem menuItem2;
+		private System.Windows.Forms.MenuItem menuItem7;
+		private System.Windows.Forms.MenuItem menuItem6;
+		private System.Windows.Forms.MenuItem menuItem4;
+		private System.Windows.Forms.MenuItem menuItem3;
+		private System.Windows.Forms.MenuItem menuItem8;
+		private System.Windows.Forms.MenuItem menuItem5;
+		private System.Windows.Forms.SaveFileDialog saveFileDialog1;
+		private System.Windows.Forms.NotifyIcon TrayIcon;
+		private System.Windows.Forms.Button butRegister;
+		private System.ComponentModel.IContainer components;
+
+		/// <summary>
+		/// Освобождение ресурсов формы.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if (components != null) 
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
