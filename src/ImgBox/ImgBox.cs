@@ -22,11 +22,9 @@ namespace ImgBox
 		[STAThread]
 		static void Main() 
 		{
-			Process cur = Process.GetCurrentProcess();
-			foreach (Process p in Process.GetProcessesByName(cur.ProcessName))
+			Process p = FindRunning(Process.GetCurrentProcess());
+			if (p != null)
 			{
-				if (p.Id == cur.Id)
-					continue;
 				try
 				{
 					WrapperWinAPI.PostThreadMessage(p.Threads[0].Id, (uint)Messages.MY_SHOWWINDOW, 0, 0);
@@ -43,6 +41,32 @@ namespace ImgBox
 			Application.AddMessageFilter(filter);
 			cMainForm.Start();
 			Application.Run();
+		}
+
+		/// <summary>
+		/// Уже запущенная копия программы, по имени процесса. Под Mono все программы -
+		/// процессы mono, и копия узнаётся по ImgBox.exe среди её модулей.
+		/// </summary>
+		static Process FindRunning(Process cur)
+		{
+			foreach (Process p in Process.GetProcesses())
+			{
+				if (p.Id == cur.Id)
+					continue;
+				if (p.ProcessName == cur.ProcessName)
+					return (p);
+				try
+				{
+					if (p.ProcessName.StartsWith("mono"))
+						foreach (ProcessModule m in p.Modules)
+							if (m.ModuleName == cur.ProcessName + ".exe")
+								return (p);
+				}
+				catch
+				{
+				}
+			}
+			return (null);
 		}
 	}
 

@@ -304,6 +304,7 @@ namespace ImgBox
 			for (int i = 0; i < columns.Length; i++)
 				columns[i].Text = LangRes.GetString("IDS_COLUMNHEADER" + (i + 1));
 			TrayIcon.Text = LangRes.GetString("IDS_TRAYICON");
+			label14.Text = (PR.UserName != "") ? PR.UserName : LangRes.GetString("IDS_UNREGISTERED");
 		}
 
 
@@ -351,7 +352,7 @@ namespace ImgBox
 
 		private void ImgBoxMain_Activated(object sender, System.EventArgs e)
 		{
-			label14.Text = (PR.UserName != "") ? PR.UserName : LangRes.GetString("IDS_UNREGISTERED");
+			SetTexts();
 		}
 
 
