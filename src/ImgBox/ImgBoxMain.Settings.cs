@@ -443,9 +443,25 @@ namespace ImgBox
 		}
 
 
+		/// <summary>
+		/// Открытие сайта разработчика в браузере (под Mono - через xdg-open).
+		/// </summary>
+		private void OpenSite()
+		{
+			try
+			{
+				Process.Start(SiteUrl);
+			}
+			catch (Win32Exception)
+			{
+				Process.Start("xdg-open", SiteUrl);
+			}
+		}
+
+
 		private void linkLabel1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			Process.Start(SiteUrl);
+			OpenSite();
 		}
 
 
@@ -454,7 +470,7 @@ namespace ImgBox
 		/// </summary>
 		private void menuItem5_Click(object sender, System.EventArgs e)
 		{
-			Process.Start(SiteUrl);
+			OpenSite();
 		}
 
 
