@@ -9,12 +9,6 @@ namespace ImgBox.Tests
 {
 	public class ArchiveTests
 	{
-		private static Color Centre(ImgBoxMain form)
-		{
-			using (Bitmap bmp = Box.Wallpaper(form))
-				return (bmp.GetPixel(bmp.Width / 2, bmp.Height / 2));
-		}
-
 		[Fact]
 		public void PicturesInZipAreAddedAndShownThroughUnzip()
 		{
@@ -37,9 +31,9 @@ namespace ImgBox.Tests
 			Assert.Equal(zip, two.OrignPath);
 
 			Assert.Equal(ErrorCodes.Ok, form.NextImage());
-			Assert.Equal(Color.Blue.ToArgb(), Centre(form).ToArgb());
+			Assert.Equal(Color.Blue.ToArgb(), Box.Centre(form).ToArgb());
 			Assert.Equal(ErrorCodes.Ok, form.NextImage());
-			Assert.Equal(Color.Red.ToArgb(), Centre(form).ToArgb());
+			Assert.Equal(Color.Red.ToArgb(), Box.Centre(form).ToArgb());
 
 			Box.Call(form, "butOK_Click");
 			ArchSet kept = (ArchSet)Box.New().PR.Arch[0];
@@ -58,7 +52,7 @@ namespace ImgBox.Tests
 
 			Assert.Equal(ErrorCodes.Ok, form.NextImage());
 			Assert.False(((ImgList)form.ImgArr[0]).Correct);
-			Assert.Equal(Color.Lime.ToArgb(), Centre(form).ToArgb());
+			Assert.Equal(Color.Lime.ToArgb(), Box.Centre(form).ToArgb());
 			Assert.Equal(ErrorCodes.CanNotUnpack, form.ShowImage(0));
 		}
 	}

@@ -80,6 +80,12 @@ namespace ImgBox.Tests
 				return (new Bitmap(f));
 		}
 
+		public static Color Centre(ImgBoxMain form)
+		{
+			using (Bitmap bmp = Wallpaper(form))
+				return (bmp.GetPixel(bmp.Width / 2, bmp.Height / 2));
+		}
+
 		/// <summary>
 		/// Closes each message box that opens while the action runs, and counts them.
 		/// </summary>

@@ -17,12 +17,6 @@ namespace ImgBox.Tests
 				"expected " + expected + ", got " + actual);
 		}
 
-		private static Color Centre(ImgBoxMain form)
-		{
-			using (Bitmap bmp = Box.Wallpaper(form))
-				return (bmp.GetPixel(Screen.Width / 2, Screen.Height / 2));
-		}
-
 		[Fact]
 		public void NextPictureGoesInOrderSkipsBadFileAndStartsNewRound()
 		{
@@ -37,17 +31,17 @@ namespace ImgBox.Tests
 			Environment.SetEnvironmentVariable("WALLPAPER_FILE", report);
 
 			Box.Call(form, "menuItem2_Click");
-			AssertColor(Color.Red, Centre(form));
+			AssertColor(Color.Red, Box.Centre(form));
 			Assert.Equal(form.PR.BuffFile, File.ReadAllText(report).Trim());
 			using (Bitmap bmp = Box.Wallpaper(form))
 				Assert.Equal(Screen.Size, bmp.Size);
 
 			Assert.Equal(ErrorCodes.Ok, form.NextImage());
-			AssertColor(Color.Blue, Centre(form));
+			AssertColor(Color.Blue, Box.Centre(form));
 			Assert.False(((ImgList)form.ImgArr[1]).Correct);
 
 			Assert.Equal(ErrorCodes.Ok, form.NextImage());
-			AssertColor(Color.Red, Centre(form));
+			AssertColor(Color.Red, Box.Centre(form));
 			Assert.Equal(new string[] {"[ImgBox list]", "11 " + red, "00 " + bad, "01 " + blue}, File.ReadAllLines(form.PR.List));
 			Environment.SetEnvironmentVariable("WALLPAPER_FILE", null);
 		}
