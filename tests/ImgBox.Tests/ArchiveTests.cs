@@ -35,6 +35,7 @@ namespace ImgBox.Tests
 			Assert.Equal(ErrorCodes.Ok, form.NextImage());
 			Assert.Equal(Color.Red.ToArgb(), Box.Centre(form).ToArgb());
 
+			form.menuItem1_Click(null, EventArgs.Empty);
 			Box.Call(form, "butOK_Click");
 			ArchSet kept = (ArchSet)Box.New().PR.Arch[0];
 			Assert.Equal("/usr/bin/unzip", kept.PathToArch);
