@@ -110,7 +110,7 @@ namespace ImgBox
 			{
 				if (LocRes != null)
 				{
-					result = LocRes.GetString(name);
+					result = LocRes.GetString(name) ?? DefRM.GetString(name);
 				}
 				else
 				{

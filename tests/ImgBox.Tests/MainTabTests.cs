@@ -83,7 +83,8 @@ namespace ImgBox.Tests
 			string file = ImgBoxMain.WorkDir + name + ".lng";
 			ResourceWriter w = new ResourceWriter(file);
 			foreach (DictionaryEntry e in builtIn.GetResourceSet(CultureInfo.InvariantCulture, true, true))
-				w.AddResource((string)e.Key, (string)e.Key == "IDS_BUTOK" ? ok : (string)e.Value);
+				if ((string)e.Key != "IDS_BUTCANCEL")
+					w.AddResource((string)e.Key, (string)e.Key == "IDS_BUTOK" ? ok : (string)e.Value);
 			w.Close();
 			return (file);
 		}
@@ -104,6 +105,7 @@ namespace ImgBox.Tests
 
 				lang.SelectedIndex = 1;
 				Assert.Equal("Ja", ok.Text);
+				Assert.Equal("Cancel", Box.Get<Button>(form, "butCancel").Text);
 				Box.Call(form, "butOK_Click");
 				form.Dispose();
 				ImgBoxMain again = Box.New();
