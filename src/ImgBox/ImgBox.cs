@@ -81,11 +81,9 @@ namespace ImgBox
 
 		public bool PreFilterMessage (ref Message m) 
 		{
-#pragma warning disable 665
-			if (m.Msg == 0x8012 /*WM_APP+18*/) 
+			if (m.Msg == (int)Messages.MY_SHOWWINDOW) 
 			{
 				ShowWindowMsg(null, null);
-#pragma warning restore 665
 				return (true);
 			}
 			return (false);
