@@ -139,9 +139,7 @@ namespace ImgBox
 
 			int System.Collections.IComparer.Compare(object x,  object y) 
 			{
-				ImgList a = (ImgList)x;
-				int c = a.ForRnd;
-				return c.CompareTo(((ImgList)y).ForRnd);
+				return ((ImgList)x).ForRnd.CompareTo(((ImgList)y).ForRnd);
 			}
 
 
